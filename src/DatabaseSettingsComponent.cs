@@ -163,15 +163,15 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
             // ModuleID, remove duplicates and sort by MenuOrder; every later lookup searches this
             // filtered array.
             this._settingModules = _settingModules.Where(o => o.Value.PreviousMenu == Parent.MenuName).ToArray();
-            this._settingModules = _settingModules.Where(o => o.Metadata["ModuleID"] != null).ToArray();
+            this._settingModules = _settingModules.Where(o => o.Metadata.ContainsKey("ModuleID") && o.Metadata["ModuleID"] != null).ToArray();
             this._settingModules = _settingModules.Distinct(new ModuleComparer<MTCommonAgent.ReceiveTradeTask.Interface.SettingComponent.ReceiveTradeSettings>()).OrderBy(m => m.Value.MenuOrder).ToArray();
 
             // Each module's control is placed in pnlDatabase and docked to fill it, so all of them
             // are stacked and the one brought to front is the one shown.
             Array.ForEach(_settingModules, p =>
             {
-                // A module whose Init or setup throws is skipped, so it never appears in the
-                // drop-down; any setup done before the throw stays in place.
+                // A module whose Init or setup throws is skipped and logged, so it never appears
+                // in the drop-down; any setup done before the throw stays in place.
                 try
                 {
                     p.Value.Init(Parent.ConfigFile);
@@ -180,9 +180,9 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
 
                     Parent.cboSelectDBType.Items.Add(p.Value.MenuName);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    PRIRONOR.Framework.LogManager.MTLogger.WriteLog(ex.Message, ex, PRIRONOR.Framework.LogManager.LogLevel.Error);
                 }
             });
         }

@@ -65,7 +65,7 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
             catch (Exception ex)
             {
                 // The failure is only logged. _scales keeps any earlier value, and if that is null
-                // the block below writes an empty list to this file.
+                // the block below starts an empty list, written only when the file is missing.
                 MTLogger.WriteLog(ex.Message, ex, LogLevel.Error);
             }
             //如果秤檔不存在就建立新檔案
@@ -75,7 +75,8 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
                 // An empty array rather than null, because the handlers and sorting call ToList
                 // and OrderBy on Items.
                 _scales.Items = new ScaleInfo[0];
-                MTCommonDataOutput.ScaleInfoOutput<ScaleInfo>(sPath + "\\ScaleList.xml", _scales);
+                if (!File.Exists(sPath + "\\ScaleList.xml"))
+                    MTCommonDataOutput.ScaleInfoOutput<ScaleInfo>(sPath + "\\ScaleList.xml", _scales);
             }
             
             // Must be set before SortScaleList binds the data, so that only the designer columns
@@ -117,6 +118,7 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
             FrmScaleInfo frm = new FrmScaleInfo("Add", null, _scales);
             frm.OnSaveScaleInfo += new FrmScaleInfo.SaveScaleInfo(frm_OnSaveScaleInfo);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>按下修改button時的動作</summary>
@@ -131,6 +133,7 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
                 FrmScaleInfo frm = new FrmScaleInfo("Modify", info, _scales);
                 frm.OnSaveScaleInfo += new FrmScaleInfo.SaveScaleInfo(frm_OnSaveScaleInfo);
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 

@@ -64,6 +64,14 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings.Tests
         }
 
         [Fact]
+        public void A_scale_file_that_fails_to_load_is_not_overwritten()
+        {
+            File.WriteAllText(ScaleFile, "<MT_SCALE_ALLOfScaleInfo><Items>");
+            Show(new ScaleListSettingsControl()).Init(NewConfigFile());
+            Assert.Equal("<MT_SCALE_ALLOfScaleInfo><Items>", File.ReadAllText(ScaleFile));
+        }
+
+        [Fact]
         public void A_header_click_sorts_and_Delete_selects_the_scale_before()
         {
             Add(5, "b", "D5");

@@ -105,11 +105,12 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings.Tests
         }
 
         [Fact]
-        public void Database_page_lists_a_module_found_twice_once()
+        public void Database_page_lists_a_module_found_twice_once_and_none_without_a_ModuleID()
         {
             string copy = Path.Combine(ComponentsDir, "Copy");
             Directory.CreateDirectory(copy);
             File.Copy(Path.Combine(ComponentsDir, "Database", "DatabaseModules.dll"), Path.Combine(copy, "DatabaseModules.dll"), true);
+            File.Copy(typeof(ModuleWithoutID).Assembly.Location, Path.Combine(copy, "ModuleWithoutID.dll"), true);
             try
             {
                 DatabaseSettingsControl page = Show(new DatabaseSettingsControl());
@@ -120,6 +121,17 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings.Tests
             {
                 Directory.Delete(copy, true);
             }
+        }
+    }
+
+    /// <summary>A database module that declares no ModuleID.</summary>
+    [System.ComponentModel.Composition.Export(typeof(ReceiveTradeSettings))]
+    public class ModuleWithoutID : ReceiveTradeSettings
+    {
+        public ModuleWithoutID()
+        {
+            MenuName = "Without ID";
+            PreviousMenu = "Database Settings";
         }
     }
 }
