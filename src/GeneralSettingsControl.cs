@@ -89,7 +89,7 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
 
                 // The spinner only accepts 1 to 65535. A stored port outside that throws, and the
                 // throw also skips the Used flag below.
-                numUDPPort.Value = (decimal)loadGeneralSettings.UDPPort;
+                numUDPPort.Value = loadGeneralSettings.UDPPort;
                 chkUsed.Checked = loadGeneralSettings.Used;
             }
             catch (Exception ex)
