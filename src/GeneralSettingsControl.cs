@@ -37,9 +37,9 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
                 _tblNIC.Columns.Add("Description");
                 _tblNIC.Columns.Add("MACAddress");
 
-                List<IPStruct> tblIP = Common.GetIPList();
+                List<IPStruct> ipList = Common.GetIPList();
                 DataRow newRow;
-                foreach (IPStruct ip in tblIP)
+                foreach (IPStruct ip in ipList)
                 {
                     newRow = _tblNIC.NewRow();
                     newRow["IPAddress"] = ip.IPAddress;
