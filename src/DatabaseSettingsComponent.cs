@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
+using System.ComponentModel.Composition.Primitives;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,6 +9,7 @@ using System.Windows.Forms;
 
 using PRIRONOR.Common.AgentParams;
 using PRIRONOR.Framework.Configuration;
+using PRIRONOR.Framework.LogManager;
 using MTCommonAgent.ReceiveTradeTask.Interface.SettingComponent;
 
 namespace MTCommonAgent.ReceiveTradeTask.Settings
@@ -61,7 +63,7 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
                 // only scans the top level of its folder.
                 string[] arrDir = Directory.GetDirectories(extensionPath, "*", SearchOption.AllDirectories);
 
-                List<System.ComponentModel.Composition.Primitives.ComposablePartCatalog> catalogs = new List<System.ComponentModel.Composition.Primitives.ComposablePartCatalog>();
+                List<ComposablePartCatalog> catalogs = new List<ComposablePartCatalog>();
                 catalogs.Add(new DirectoryCatalog(extensionPath));
                 foreach (string s in arrDir)
                 {
@@ -147,7 +149,7 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
             }
             catch (Exception ex)
             {
-                PRIRONOR.Framework.LogManager.MTLogger.WriteLog(ex.Message, ex, PRIRONOR.Framework.LogManager.LogLevel.Error);
+                MTLogger.WriteLog(ex.Message, ex, LogLevel.Error);
             }
         }
 
@@ -164,7 +166,7 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
             // filtered array.
             this._settingModules = _settingModules.Where(o => o.Value.PreviousMenu == Parent.MenuName).ToArray();
             this._settingModules = _settingModules.Where(o => o.Metadata.ContainsKey("ModuleID") && o.Metadata["ModuleID"] != null).ToArray();
-            this._settingModules = _settingModules.Distinct(new ModuleComparer<MTCommonAgent.ReceiveTradeTask.Interface.SettingComponent.ReceiveTradeSettings>()).OrderBy(m => m.Value.MenuOrder).ToArray();
+            this._settingModules = _settingModules.Distinct(new ModuleComparer<ReceiveTradeSettings>()).OrderBy(m => m.Value.MenuOrder).ToArray();
 
             // Each module's control is placed in pnlDatabase and docked to fill it, so all of them
             // are stacked and the one brought to front is the one shown.
@@ -182,7 +184,7 @@ namespace MTCommonAgent.ReceiveTradeTask.Settings
                 }
                 catch (Exception ex)
                 {
-                    PRIRONOR.Framework.LogManager.MTLogger.WriteLog(ex.Message, ex, PRIRONOR.Framework.LogManager.LogLevel.Error);
+                    MTLogger.WriteLog(ex.Message, ex, LogLevel.Error);
                 }
             });
         }
